@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Library;
 using Xunit;
 
 namespace Library.Tests
