@@ -17,7 +17,7 @@ namespace Library.Tests
         private static readonly string product = WorkPath.FolderRoot("");
 
         /// <summary>
-        /// Makes a new temp folder below the given name and points the variable at it.
+        /// Makes a folder of the given name in a new temp folder and points the variable at it.
         /// </summary>
         /// <param name="the_variable">environment variable to set</param>
         /// <param name="the_name">folder name, backslashes included</param>
